@@ -1,0 +1,15 @@
+using System.IO;
+using System.Reflection;
+
+namespace TodayFolder.Library
+{
+    public static class AssemblyLibrary
+    {
+        public static string GetMyFolderPath()
+        {
+            // The folder of the running program, not the working directory.
+            var fullpath = new FileInfo(Assembly.GetEntryAssembly().Location);
+            return fullpath.DirectoryName;
+        }
+    }
+}
