@@ -3,11 +3,12 @@ using System.Collections.Generic;
 using System.Text;
 using System.IO;
 using System.IO.Compression;
+using System.Globalization;
 
 namespace TodayFolder
 {
     /// <summary>
-    /// Zips and then removes old folders found directly under TodayFolderPath.
+    /// Zips and then removes old daily folders found directly under TodayFolderPath.
     /// </summary>
     class Compressor
     {
@@ -29,6 +30,9 @@ namespace TodayFolder
                 // The TodayFolders parent folder is never zipped, even when it sits next to daily
                 // folders.
                 if (dir.Name == "TodayFolders"){continue;}
+                // Only daily folders, named yyyy-MM-dd, are zipped; other folders are left alone.
+                if (!DateTime.TryParseExact(dir.Name, "yyyy-MM-dd", CultureInfo.InvariantCulture,
+                    DateTimeStyles.None, out _)){continue;}
                 var date = dir.CreationTime.Date;
                 // Age comes from the creation time, not the folder name. With Day 3, a folder
                 // created on the 1st is zipped from the 4th on.

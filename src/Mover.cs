@@ -40,17 +40,17 @@ namespace TodayFolder
             {
                 var di = new DirectoryInfo(this.TargetObjectPath);
                 FileSystem.CopyDirectory(this.TargetObjectPath, ToDirectoryPath + "\\\\"+ di.Name,
-                    UIOption.AllDialogs, UICancelOption.DoNothing);
+                    UIOption.AllDialogs, UICancelOption.ThrowException);
             }
             else
             {
                 var fi = new DirectoryInfo(this.TargetObjectPath);
                 FileSystem.CopyFile(this.TargetObjectPath, ToDirectoryPath + "\\\\" + fi.Name,
-                    UIOption.AllDialogs, UICancelOption.DoNothing);
+                    UIOption.AllDialogs, UICancelOption.ThrowException);
             }
 
-            // The source is removed only after the copy call returns. Only error dialogs are shown
-            // for the delete.
+            // The source is removed only after the copy call returns; a cancelled copy throws, so the
+            // source is kept. Only error dialogs are shown for the delete.
             if (!this.CopyMode)
             {
                 if (fileSystemType == FileSystemType.Directory)

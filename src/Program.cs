@@ -92,8 +92,8 @@ namespace TodayFolder
 
             if (Program.setting.CompressionPastFolder)
             {
-                // The parent is the program folder or TodayFolders. Every old subfolder there,
-                // except TodayFolders, is zipped.
+                // The parent is the program folder or TodayFolders. Every old daily folder there
+                // is zipped.
                 var compressor = new Compressor(dir.Parent.FullName,
                     Program.setting.CompressionPastDays);
                 compressor.Compress();

@@ -36,6 +36,7 @@ namespace TodayFolder
             {
                 OpenDirectory = this.DropCheckBox.Checked,
                 MoveIfDifferentRootDirectory = this.SameDriveCheckBox.Checked,
+                FoldersPath = Program.setting.FoldersPath,
                 UseParentFolder = this.UseParentFolderCheckBox.Checked,
                 CompressionPastFolder = this.CompressionPastFolderCheckBox.Checked,
                 CompressionPastDays =(int)this.CompressionPastDaysNumericUpDown.Value,
@@ -54,7 +55,7 @@ namespace TodayFolder
 
         private void SaveButton_Click(object sender, EventArgs e)
         {
-            // Builds a new settings object, so FoldersPath takes its default.
+            // Builds a new settings object; FoldersPath, which has no control, keeps its value.
             Program.setting = Component2XML();
             Program.setting.Save();
         }

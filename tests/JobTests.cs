@@ -91,6 +91,8 @@ namespace TodayFolder.Tests
             Assert.False(File.Exists(Path.Combine(exeFolder, today, "after.txt")));
         }
 
+        private static string DaysAgo(int days) => DateTime.Now.AddDays(-days).ToString("yyyy-MM-dd");
+
         private string MakeFolder(string name, int daysOld)
         {
             var folder = Path.Combine(exeFolder, name);
@@ -102,23 +104,26 @@ namespace TodayFolder.Tests
         [Fact]
         public void PastFoldersAreZippedWithDefaultsAfterBadSettings()
         {
-            var old = MakeFolder("old", 10);
-            var fresh = MakeFolder("fresh", 0);
+            var old = MakeFolder(DaysAgo(10), 10);
+            var fresh = MakeFolder(DaysAgo(1), 0);
             var parent = MakeFolder("TodayFolders", 10);
-            var zipped = MakeFolder("zipped", 10);
+            var other = MakeFolder("Resources", 10);
+            var zipped = MakeFolder(DaysAgo(11), 10);
             File.WriteAllText(zipped + ".zip", "kept");
 
             Assert.Equal(0, Start("<SettingXML>", MakeFile(Path.Combine(root, "drop", "memo.txt"))));
 
             Assert.False(Directory.Exists(old));
             using (var zip = ZipFile.Open(old + ".zip", ZipArchiveMode.Read, Encoding.GetEncoding("Shift_JIS")))
-            using (var reader = new StreamReader(zip.GetEntry("old/日本語.txt").Open()))
-                Assert.Equal("old", reader.ReadToEnd());
+            using (var reader = new StreamReader(zip.GetEntry(DaysAgo(10) + "/日本語.txt").Open()))
+                Assert.Equal(DaysAgo(10), reader.ReadToEnd());
             Assert.True(Directory.Exists(fresh));
             Assert.True(Directory.Exists(parent));
+            Assert.True(Directory.Exists(other));
             Assert.True(Directory.Exists(zipped));
             Assert.Equal("kept", File.ReadAllText(zipped + ".zip"));
-            Assert.False(File.Exists(fresh + ".zip") || File.Exists(parent + ".zip"));
+            Assert.False(File.Exists(fresh + ".zip") || File.Exists(parent + ".zip")
+                || File.Exists(other + ".zip"));
         }
 
         [Fact]
@@ -135,7 +140,7 @@ namespace TodayFolder.Tests
         {
             Assert.NotNull(Resources.folder03_011_128);
             Environment.CurrentDirectory = workFolder;
-            Program.setting = new SettingXML { OpenDirectory = true, UseParentFolder = true, CompressionPastDays = 7 };
+            Program.setting = new SettingXML { OpenDirectory = true, UseParentFolder = true, CompressionPastDays = 7, FoldersPath = "D:\\Days" };
             using (var form = new SettingForm())
             {
                 var controls = form.Controls;
@@ -159,6 +164,7 @@ namespace TodayFolder.Tests
             Assert.True(saved.UseParentFolder);
             Assert.False(saved.CompressionPastFolder);
             Assert.Equal(12, saved.CompressionPastDays);
+            Assert.Equal("D:\\Days", saved.FoldersPath);
         }
 
         [Fact]
