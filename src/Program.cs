@@ -35,10 +35,9 @@ namespace TodayFolder
             // Holding Shift at launch opens the settings window instead of creating a folder.
             if ((System.Windows.Forms.Control.ModifierKeys & Setting_Key) == Setting_Key)
             {
-                Type type = typeof(Form);
                 // Sets a non-public static field of Form so that forms show this icon. GetField
                 // returns null if the field is absent.
-                FieldInfo fi = type.GetField("defaultIcon", BindingFlags.Static | BindingFlags.NonPublic);
+                FieldInfo fi = typeof(Form).GetField("defaultIcon", BindingFlags.Static | BindingFlags.NonPublic);
                 fi.SetValue(null, Resources.folder03_011_128);
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);

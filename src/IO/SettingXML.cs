@@ -16,8 +16,7 @@ namespace TodayFolder.IO
 
         public static SettingXML Load()
         {
-            var obj = XmlUtility.Deserialize<SettingXML>(FilePath);
-            return obj;
+            return XmlUtility.Deserialize<SettingXML>(FilePath);
         }
         public void Save()
         {

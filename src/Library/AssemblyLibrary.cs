@@ -8,8 +8,7 @@ namespace TodayFolder.Library
         public static string GetMyFolderPath()
         {
             // The folder of the running program, not the working directory.
-            var fullpath = new FileInfo(Assembly.GetEntryAssembly().Location);
-            return fullpath.DirectoryName;
+            return new FileInfo(Assembly.GetEntryAssembly().Location).DirectoryName;
         }
     }
 }

@@ -32,7 +32,6 @@ namespace SysaRex.IO
         /// <returns></returns>
         public static T Deserialize<T>(string filePath)
         {
-            var obj = default(T);
             Encoding enc = new UTF8Encoding(false);
             using (var sr = new StreamReader(filePath, enc))
             {
@@ -42,10 +41,9 @@ namespace SysaRex.IO
                 using (var reader = XmlReader.Create(sr, settings))
                 {
                     var serializer = new XmlSerializer(typeof(T));
-                    obj = (T)serializer.Deserialize(reader);
+                    return (T)serializer.Deserialize(reader);
                 }
             }
-            return obj;
         }
     }
 }
