@@ -39,13 +39,13 @@ namespace TodayFolder
             if (fileSystemType == FileSystemType.Directory)
             {
                 var di = new DirectoryInfo(this.TargetObjectPath);
-                FileSystem.CopyDirectory(this.TargetObjectPath, ToDirectoryPath + "\\\\"+ di.Name,
+                FileSystem.CopyDirectory(this.TargetObjectPath, ToDirectoryPath + "\\" + di.Name,
                     UIOption.AllDialogs, UICancelOption.ThrowException);
             }
             else
             {
-                var fi = new DirectoryInfo(this.TargetObjectPath);
-                FileSystem.CopyFile(this.TargetObjectPath, ToDirectoryPath + "\\\\" + fi.Name,
+                var fi = new FileInfo(this.TargetObjectPath);
+                FileSystem.CopyFile(this.TargetObjectPath, ToDirectoryPath + "\\" + fi.Name,
                     UIOption.AllDialogs, UICancelOption.ThrowException);
             }
 
