@@ -31,8 +31,8 @@ namespace TodayFolder
                 // folders.
                 if (dir.Name == "TodayFolders"){continue;}
                 // Only daily folders, named yyyy-MM-dd, are zipped; other folders are left alone.
-                if (!DateTime.TryParseExact(dir.Name, "yyyy-MM-dd", CultureInfo.InvariantCulture,
-                    DateTimeStyles.None, out _)){continue;}
+                if (!DateTime.TryParseExact(dir.Name, FolderCreator.FOLDER_NAME_FORMAT,
+                    CultureInfo.InvariantCulture, DateTimeStyles.None, out _)){continue;}
                 var date = dir.CreationTime.Date;
                 // Age comes from the creation time, not the folder name. With Day 3, a folder
                 // created on the 1st is zipped from the 4th on.

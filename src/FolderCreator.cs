@@ -15,6 +15,10 @@ namespace TodayFolder
         /// </summary>
         private bool parent_folder;
         private const string PARENT_NAME = "TodayFolders";
+        /// <summary>
+        /// The form of a daily folder's name; Compressor zips only folders named this way.
+        /// </summary>
+        public const string FOLDER_NAME_FORMAT = "yyyy-MM-dd";
 
         /// <param name="parent_folder">フォルダの作成先を親フォルダにするか</param>
         public FolderCreator(bool parent_folder)
@@ -64,7 +68,7 @@ namespace TodayFolder
             get
             {
                 // The local date in yyyy-MM-dd form, read again on every access.
-                return DateTime.Now.ToString("yyyy-MM-dd");
+                return DateTime.Now.ToString(FOLDER_NAME_FORMAT);
             }
         }
 
